@@ -27,6 +27,9 @@ public class InvisibleRecordsManagerTests {
         var allShown = Make(4);
         Assert.Equal(3, allShown.GetVisibleIndexByRecordIndex(3));
         Assert.Equal(3, allShown.GetRecordIndexByVisibleIndex(3));
+        var firstHidden = Make(4, 0);
+        Assert.Equal(0, firstHidden.GetVisibleIndexByRecordIndex(0));
+        Assert.Equal(2, firstHidden.GetVisibleIndexByRecordIndex(3));
     }
 
     [Fact]

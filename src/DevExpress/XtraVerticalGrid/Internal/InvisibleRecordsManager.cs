@@ -27,7 +27,7 @@ namespace DevExpress.XtraVerticalGrid.Internal {
         public virtual int GetVisibleIndexByRecordIndex(int recordIndex) {
             // Example: hidden {2,5}, record 7. The nearest hidden record is 5, at position 1, so
             // the result is 7-1-1=5.
-            int nearest = InvisibleRecords.Where(item => item < recordIndex).LastOrDefault();
+            int nearest = InvisibleRecords.Where(item => item < recordIndex).LastOrDefault(-1);
             if(nearest < 0) return recordIndex;
             return recordIndex - InvisibleRecords.IndexOf(nearest) - 1;
         }
