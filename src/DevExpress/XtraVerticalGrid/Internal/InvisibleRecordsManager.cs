@@ -15,7 +15,9 @@ namespace DevExpress.XtraVerticalGrid.Internal {
             invisibleRecords = new List<int>();
             visibleRecords = new List<int>();
         }
+        [DevExpressXtraVerticalGridLocalizedDescription("InvisibleRecordsManagerInvisibleRecords")]
         public List<int> InvisibleRecords { get { return invisibleRecords; } }
+        [DevExpressXtraVerticalGridLocalizedDescription("InvisibleRecordsManagerVisibleRecords")]
         public List<int> VisibleRecords { get { return visibleRecords; } }
         public virtual void Add(int recordIndex, bool visible) {
             (visible ? VisibleRecords : InvisibleRecords).Add(recordIndex);
@@ -59,6 +61,7 @@ namespace DevExpress.XtraVerticalGrid.Internal {
             if(index < 0) return false;
             return index == 0;
         }
+        [DevExpressXtraVerticalGridLocalizedDescription("InvisibleRecordsManagerLastVisibleRecordIndex")]
         public virtual int LastVisibleRecordIndex {
             get {
                 // An empty list yields 0, not an error.
@@ -66,6 +69,7 @@ namespace DevExpress.XtraVerticalGrid.Internal {
                 return VisibleRecords[VisibleRecords.Count - 1];
             }
         }
+        [DevExpressXtraVerticalGridLocalizedDescription("InvisibleRecordsManagerFirstVisibleRecordIndex")]
         public virtual int FirstVisibleRecordIndex {
             get {
                 if(VisibleRecords.Count == 0) return 0;
