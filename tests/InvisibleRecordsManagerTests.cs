@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using DevExpress.XtraVerticalGrid.Internal;
 using Xunit;
 
@@ -53,5 +54,11 @@ public class InvisibleRecordsManagerTests {
         manager.Clear();
         Assert.Equal(0, manager.FirstVisibleRecordIndex);
         Assert.Equal(0, manager.LastVisibleRecordIndex);
+    }
+
+    [Fact]
+    public void DescribesPropertiesFromTheResource() {
+        var property = TypeDescriptor.GetProperties(typeof(InvisibleRecordsManager))["FirstVisibleRecordIndex"];
+        Assert.Equal("The index of the first shown record, or 0 when no record is shown.", property.Description);
     }
 }
